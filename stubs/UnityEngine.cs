@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Reflection;
 using System.Text.Json;
 namespace UnityEngine.UI { }
 namespace UnityEngine {
@@ -40,7 +41,7 @@ public class Component : Object {
 	public Transform transform => gameObject.transform;
 	public T GetComponent<T>() => gameObject.GetComponent<T>();
 	public T[] GetComponentsInChildren<T>() => gameObject.Tree().OfType<T>().ToArray();
-	internal void Call(string name) => GetType().GetMethod(name, (System.Reflection.BindingFlags)52)?.Invoke(this, null);
+	internal void Call(string name) => GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 }
 public class MonoBehaviour : Component {
 	/// Runs the routine through.
